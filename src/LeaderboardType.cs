@@ -1,0 +1,8 @@
+namespace UniversalLib
+{
+    public enum LeaderboardType
+    {
+        Global,
+        Friends
+    }
+}
