@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace UniversalLib
@@ -19,7 +20,7 @@ namespace UniversalLib
 
         public T DeserializeBytes<T>(byte[] data)
         {
-            var formatter = new BinaryFormatter();
+            var formatter = new BinaryFormatter { Binder = new KnownTypesBinder() };
             using (var stream = new MemoryStream(data))
             {
                 return (T) formatter.Deserialize(stream);
@@ -34,6 +35,20 @@ namespace UniversalLib
                 formatter.Serialize(stream, obj);
                 return stream.ToArray();
             }
+        }
+
+        // Bytes may come from a remote peer: bind only this library's types, primitives, strings and generic collections of them.
+        private class KnownTypesBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                var type = Type.GetType(typeName + ", " + assemblyName, true);
+                return IsKnown(type) ? type : throw new SerializationException("Not allowed: " + type);
+            }
+
+            private static bool IsKnown(Type type) => type.IsArray ? IsKnown(type.GetElementType())
+                : type.IsGenericType ? type.Namespace == "System.Collections.Generic" && type.GetGenericArguments().All(IsKnown)
+                : type.Assembly == typeof(BinarySerializer).Assembly || type.IsPrimitive || type == typeof(string);
         }
     }
 }

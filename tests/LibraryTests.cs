@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 using UniversalLib.Messages;
 using Xunit;
 
@@ -57,6 +58,7 @@ namespace UniversalLib.Tests
             Assert.Equal(new object[] { "sword", 3 }, back.RpcCalls[0].Arguments.ConvertAll(a => a.Value));
             Assert.Equal("2", back.RpcResponses[0].CallID);
             Assert.Equal("{ Result: 42 }", back.RpcResponses[0].ToString());
+            Assert.Throws<SerializationException>(() => RoundTrip(new RpcArgument { Value = new Version(1, 2) }));
         }
 
         [Fact]
